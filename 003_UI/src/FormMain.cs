@@ -227,7 +227,24 @@ namespace UI
         /// </summary>
         private void tsslblLnk_Click(object sender, EventArgs e)
         {
-            Process.Start("http://microblog.example/author");
+            OpenUrl("http://microblog.example/author");
+        }
+
+        /// <summary>
+        /// 用浏览器打开网页
+        /// </summary>
+        private static void OpenUrl(string url)
+        {
+            // Off Windows, Mono's Process.Start(url) does not hand the URL on to a browser, so
+            // xdg-open does.
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+            {
+                Process.Start(url);
+            }
+            else
+            {
+                Process.Start(new ProcessStartInfo("xdg-open", url) { UseShellExecute = false });
+            }
         }
 
         /// <summary>
@@ -335,8 +352,8 @@ namespace UI
                         ChangeTitle();//去掉标题上的*号
                         UpdateList();//更新手册目录
                         // This relies on the newly inserted entry being listed last after the
-                        // reload.
-                        lstManual.SelectedIndex = lstManual.Items.Count - 1;
+                        // reload. index follows it, so the next save updates this entry.
+                        index = lstManual.SelectedIndex = lstManual.Items.Count - 1;
                     }
                     else
                     {
@@ -504,7 +521,7 @@ namespace UI
         /// </summary>
         private void tsbtnAbout_Click(object sender, EventArgs e)
         {
-            Process.Start("http://about.example/news/1530.html");
+            OpenUrl("http://about.example/news/1530.html");
         }
 
         /// <summary>
