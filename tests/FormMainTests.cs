@@ -165,16 +165,22 @@ namespace Tests
             Db.Fresh("Regex", "groups", "1", "Git", "rebase", "2");
             using (Ui ui = new Ui())
             {
+                ui.ClickEntry(1);
                 TextBox search = ui.Get<TextBox>("txtSearch");
                 ui.Raise(search, "OnEnter", EventArgs.Empty);
                 Assert.Equal("", search.Text);
-                search.Text = "reb";
-                Assert.Equal(new[] { "Git" }, Titles(ui));
+                search.Text = "gro";
+                Assert.Equal(new[] { "Regex" }, Titles(ui));
 
                 ui.Get<TextBox>("txtShowContent").Text = "x";
                 KeyPressEventArgs key = new KeyPressEventArgs('a');
                 Assert.Single(ui.Answer(() => ui.Raise(search, "OnKeyPress", key), DialogResult.Cancel));
                 Assert.True(key.Handled);
+
+                // The entry loaded before the list was filtered is the one saved.
+                ui.Get<ToolStripButton>("tsbtnSave").PerformClick();
+                Assert.Equal(new[] { "groups", "x" }, new BLL.BLL().GetManual().Select(m => m.Content));
+                Assert.Equal(1, ui.Get<ListBox>("lstManual").SelectedIndex);
             }
         }
 
@@ -207,6 +213,16 @@ namespace Tests
                 new BLL.BLL().InsertManual(new Model.Model { Title = "B", Content = "b", Time = "2" });
                 ui.Get<ToolStripButton>("tsbtnRefresh").PerformClick();
                 Assert.Equal(new[] { "A", "B" }, Titles(ui));
+
+                // No at the save prompt drops the edit, and what is typed next is a new entry.
+                ui.ClickEntry(0);
+                ui.Get<TextBox>("txtShowTitle").Text = "A2";
+                Assert.Single(ui.Answer(ui.Get<ToolStripButton>("tsbtnRefresh").PerformClick, DialogResult.No));
+                ui.Get<TextBox>("txtShowTitle").Text = "C";
+                ui.Get<TextBox>("txtShowContent").Text = "c";
+                ui.Get<TextBox>("txtShowTime").Text = "3";
+                ui.Get<ToolStripButton>("tsbtnSave").PerformClick();
+                Assert.Equal(new[] { "A", "B", "C" }, new BLL.BLL().GetManual().Select(m => m.Title));
             }
         }
 

@@ -24,9 +24,15 @@ namespace UI
         /// </summary>
         private bool isSave = true;//设置是否保存内容
         /// <summary>
-        /// A value of -1 means no stored entry is being edited, and a save will insert a new one.
+        /// This is the place of the entry being edited in models and lstManual, -1 when it is not
+        /// listed.
         /// </summary>
         private int index = -1;//记录要删除或是要查看的条目
+        /// <summary>
+        /// This is the Id of the stored entry being edited. A value of -1 means none is, and a save
+        /// will insert a new one.
+        /// </summary>
+        private int id = -1;
         /// <summary>
         /// This is the index in the content text where the next search begins.
         /// </summary>
@@ -76,6 +82,8 @@ namespace UI
                 txtSearch.Text = "";
             }
             models = new BLL.BLL().GetManual();//获得目录列表
+            // index follows the edited entry to its place in the new list.
+            index = models.FindIndex(m => m.Id == id);
             foreach (Model.Model model in models)
             {
                 lstManual.Items.Add(model.Title);//将手册的标题放到视图
@@ -94,6 +102,7 @@ namespace UI
             // A null result from the filtered query leaves the list empty.
             if (models != null)
             {
+                index = models.FindIndex(m => m.Id == id);
                 foreach (Model.Model model in models)
                 {
                     lstManual.Items.Add(model.Title);//将手册的标题放到视图
@@ -125,8 +134,9 @@ namespace UI
                     //清空手册显示区域的内容
                     txtShowTitle.Text = txtShowContent.Text = txtShowTime.Text = "";
                     // The boxes are cleared first, which sets isSave to false, so it is reset here
-                    // afterwards.
+                    // afterwards. The next save inserts a new entry.
                     isSave = true;
+                    id = index = -1;
                     ChangeTitle();//去掉标题上的*号
                     return true;
                 }
@@ -287,6 +297,7 @@ namespace UI
                     // models and lstManual.Items are filled in the same order by UpdateList, so a
                     // list index is also an index into models.
                     index = lstManual.SelectedIndex;
+                    id = models[index].Id;
                     //填充当前选择项
                     txtShowTitle.Text = models[index].Title;
                     txtShowContent.Text = models[index].Content;
@@ -314,8 +325,8 @@ namespace UI
         {
             if (IsSave())//如果已经保存
             {
-                // index -1 tells tsbtnSave_Click to insert a new row rather than update one.
-                index = lstManual.SelectedIndex = -1;//清除当前操作
+                // id -1 tells tsbtnSave_Click to insert a new row rather than update one.
+                id = index = lstManual.SelectedIndex = -1;//清除当前操作
                 //清空显示区域上的内容
                 txtShowTitle.Text = txtShowContent.Text = txtShowTime.Text = "";
                 // This reset must come after the clearing line for the same reason.
@@ -338,7 +349,7 @@ namespace UI
             }
             else
             {
-                if (index == -1)//如果是新插入的手册
+                if (id == -1)//如果是新插入的手册
                 {
                     //封装插入数据
                     Model.Model model = new Model.Model();
@@ -352,8 +363,9 @@ namespace UI
                         ChangeTitle();//去掉标题上的*号
                         UpdateList();//更新手册目录
                         // This relies on the newly inserted entry being listed last after the
-                        // reload. index follows it, so the next save updates this entry.
+                        // reload. index and id follow it, so the next save updates this entry.
                         index = lstManual.SelectedIndex = lstManual.Items.Count - 1;
+                        id = models[index].Id;
                     }
                     else
                     {
@@ -366,9 +378,9 @@ namespace UI
                 {
                     //封装更新数据
                     Model.Model model = new Model.Model();
-                    // The Id from the loaded list selects the row to update. Only the text fields
+                    // The Id of the loaded entry selects the row to update. Only the text fields
                     // come from the form.
-                    model.Id = models[index].Id;
+                    model.Id = id;
                     model.Title = txtShowTitle.Text;
                     model.Content = txtShowContent.Text;
                     model.Time = txtShowTime.Text;
@@ -379,7 +391,7 @@ namespace UI
                         ChangeTitle();//去掉标题上的*号
                         UpdateList();//更新手册目录
                         // UpdateList rebuilt the list and dropped the selection, so it is restored
-                        // at the same index.
+                        // where UpdateList found the entry.
                         lstManual.SelectedIndex = index;//让现在修改的这条内容仍然被选中
                     }
                     else
@@ -417,7 +429,7 @@ namespace UI
                         //清空手册显示区域的内容
                         txtShowTitle.Text = txtShowContent.Text = txtShowTime.Text = "";
                         isSave = true;
-                        index = -1;
+                        id = index = -1;
                         // The title is set directly because ChangeTitle only strips a trailing "*"
                         // and would leave the deleted entry's name.
                         Text = "程序员手册 V1.0";
