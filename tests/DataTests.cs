@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Tests
 {
-    // The data jobs through BLL, as FormMain calls them.
+    // The data calls through BLL, as FormMain makes them.
     public class DataTests
     {
         [Fact]

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Tests
 {
-    // FormMain's jobs, on Manual.mdb through BLL and DAL as the program joins them.
+    // FormMain's actions, on Manual.mdb through BLL and DAL as the program joins them.
     public class FormMainTests
     {
         static string[] Titles(Ui ui)
